@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules and branches that the jobs rest on, grouped by job.
+/// The rules and branches that those features rest on, grouped by feature.
 /// </summary>
 public class RuleTests : GameTest {
 

@@ -3,9 +3,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of SPEC, in its order.
+/// One test for each thing the game does, in the order it is played.
 /// </summary>
-public class JobTests : GameTest {
+public class FeatureTests : GameTest {
 
 	[Fact]
 	public void SplashLoadsTheMenuAfterSixSeconds () {
